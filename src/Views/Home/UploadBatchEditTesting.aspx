@@ -61,10 +61,13 @@
         var groups = { inserted: [], updated: [], deleted: deleted };
         for (var i = 0; i < grid.rows.length; i++)
         {
-            var row = grid.rows[i];
-            if (row.isNew || row.changed)
+            if (grid.rows[i].isNew)
             {
-                groups[row.isNew ? "inserted" : "updated"].push(row);
+                groups.inserted.push(grid.rows[i]);
+            }
+            else if (grid.rows[i].changed)
+            {
+                groups.updated.push(grid.rows[i]);
             }
         }
         var form = new URLSearchParams();
