@@ -37,8 +37,8 @@ namespace UploadBatchEditTest.Controllers
 
         /// <summary>
         /// Rows arrive in three groups keyed by the "inserted", "updated" and "deleted" prefixes; a
-        /// group with no rows may bind as null. Nothing is stored, so a later read still returns
-        /// the three sample rows.
+        /// group with no rows may bind as null. Nothing is stored, so the grid gets the three
+        /// sample rows back, as a later read returns them.
         /// </summary>
         [GridAction]
         [HttpPost]
@@ -47,7 +47,7 @@ namespace UploadBatchEditTest.Controllers
             [Bind(Prefix = "updated")]IEnumerable<SampleEntity> updatedProducts,
             [Bind(Prefix = "deleted")]IEnumerable<SampleEntity> deletedProducts)
         {
-            return View();
+            return View(new GridModel(GetData()));
         }
 
         /// <summary>

@@ -13,18 +13,20 @@
 
     function load()
     {
+        post("<%= Url.Action("_GetData") %>", null, show);
+    }
+
+    function show(request)
+    {
         deleted = [];
         grid.innerHTML = "";
-        post("<%= Url.Action("_GetData") %>", null, function (request)
+        var rows = JSON.parse(request.responseText).data;
+        for (var i = 0; i < rows.length; i++)
         {
-            var rows = JSON.parse(request.responseText).data;
-            for (var i = 0; i < rows.length; i++)
-            {
-                // udate arrives as /Date(<ms>)/
-                rows[i].udate = new Date(parseInt(rows[i].udate.substr(6))).toISOString();
-                addRow(rows[i]).isNew = false;
-            }
-        });
+            // udate arrives as /Date(<ms>)/
+            rows[i].udate = new Date(parseInt(rows[i].udate.substr(6))).toISOString();
+            addRow(rows[i]).isNew = false;
+        }
     }
 
     function addRow(entity)
@@ -82,7 +84,7 @@
                 }
             }
         }
-        post("<%= Url.Action("_SaveData") %>", form, load);
+        post("<%= Url.Action("_SaveData") %>", form, show);
     }
 
     load();
