@@ -28,11 +28,8 @@ namespace UploadBatchEditTest.Controllers
         [GridAction]
         public ActionResult _GetData()
         {
-            // GridAction serializes this model as JSON for the grid's Ajax binding; the cast only
-            // fixes the element type, since GetData already returns a list.
-            GridModel gridModel = new GridModel((IEnumerable<SampleEntity>)GetData());
-
-            return View(gridModel);
+            // GridAction serializes this model as JSON for the grid's Ajax binding.
+            return View(new GridModel(GetData()));
         }
 
         /// <summary>
