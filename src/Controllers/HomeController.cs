@@ -40,9 +40,9 @@ namespace UploadBatchEditTest.Controllers
         [GridAction]
         [HttpPost]
         public ActionResult _SaveData(
-            [Bind(Prefix = "inserted")]IEnumerable<SampleEntity> insertedProducts,
-            [Bind(Prefix = "updated")]IEnumerable<SampleEntity> updatedProducts,
-            [Bind(Prefix = "deleted")]IEnumerable<SampleEntity> deletedProducts)
+            [Bind(Prefix = "inserted")]IEnumerable<SampleEntity> insertedRows,
+            [Bind(Prefix = "updated")]IEnumerable<SampleEntity> updatedRows,
+            [Bind(Prefix = "deleted")]IEnumerable<SampleEntity> deletedRows)
         {
             return View(new GridModel(GetData()));
         }
